@@ -1,0 +1,189 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Net;
+
+namespace Dallera.Product.Xunwa.Plugin.Core.HttpGet
+{
+    public class HttpDownloadFile
+    {
+        private BackgroundWorker DownloadBgw = new BackgroundWorker();
+        private bool IsCancel = false;
+        public long FileTotalSize = 0; // 需要下载的文件的总大小
+
+        // 提供给程序使用的属性
+        public long FileDLsize = 0;   // 已经下载的大小
+
+        private string strFileName;
+        private string url;
+
+        public HttpDownloadFile()
+        {
+            DownloadBgw.WorkerReportsProgress = true;
+            DownloadBgw.WorkerSupportsCancellation = true;
+            DownloadBgw.DoWork += new DoWorkEventHandler(DownloadBgw_DoWork);
+            DownloadBgw.ProgressChanged += new ProgressChangedEventHandler(DownloadBgw_ProgressChanged);
+            DownloadBgw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(DownloadBgw_RunWorkerCompleted);
+        }
+
+        private void DownloadBgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (DownloadWorkerCompletedEventHandle != null)
+            {
+                DownloadWorkerCompletedEventHandle(sender, e);
+            }
+        }
+
+        private void DownloadBgw_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+            if (DownloadProgressChangedEventHandler != null)
+            {
+                DownloadProgressChangedEventHandler(sender, e);
+            }
+        }
+
+        public void CancelAsync()
+        {
+            IsCancel = true;
+        }
+
+        public event ProgressChangedEventHandler DownloadProgressChangedEventHandler;
+
+        public event RunWorkerCompletedEventHandler DownloadWorkerCompletedEventHandle;
+
+        public void DownloadFileAsync(string urlPath, string filePath)
+        {
+            IsCancel = false;
+            strFileName = filePath;
+            url = urlPath;
+            if (!DownloadBgw.IsBusy)
+                DownloadBgw.RunWorkerAsync();
+        }
+
+        private void DownloadBgw_DoWork(object sender, DoWorkEventArgs e)
+        {
+            if (string.IsNullOrEmpty(strFileName.Trim()) || string.IsNullOrEmpty(url.Trim()))
+            {
+                e.Result = false;
+                return;
+            }
+
+            //得到要下载的文件的大小
+            long filehttpLen = -1;
+
+            try
+            {
+                filehttpLen = GetFileLength(url);
+            }
+            catch
+            {
+            }
+
+            bool IsSucess = false;
+            long startPos = 0;
+            FileStream fileStream;
+
+            if (File.Exists(strFileName) && filehttpLen != -1)
+            //本地已存在下载文件 
+            {
+                FileInfo fi = new FileInfo(strFileName);
+
+                if (fi.Length == filehttpLen)
+                {
+                    e.Result = true;
+                    //本地文件已下载成功-直接返回
+                    return;
+                }
+
+                fileStream = File.OpenWrite(strFileName);
+
+                startPos = fileStream.Length;
+
+                fileStream.Seek(startPos, SeekOrigin.Current);
+            }
+            else   //本地不存在下载文件---文件不存在创建新的文件，并设置下载位置为0。
+            {
+                string childFullPath = Path.GetDirectoryName(strFileName);
+                // 判断文件路径是否已存在，若不存在，则创建目录
+                if (!Directory.Exists(childFullPath))
+                {
+                    Directory.CreateDirectory(childFullPath);
+                }
+
+                // 开始指定前断点为0
+                fileStream = new FileStream(strFileName, FileMode.Create);
+                startPos = 0;
+            }
+
+            try
+            {
+                //打开网络连接
+                var request = (HttpWebRequest)HttpWebRequest.Create(url);
+
+                //定位URL位置
+                FileTotalSize = filehttpLen - startPos;
+
+                if (startPos > 0)
+                {
+                    request.AddRange((int)startPos);
+                }
+
+                Stream netStream = request.GetResponse().GetResponseStream();
+
+                var buffer = new byte[512];
+
+                //首次的下载数据量
+                int readCout = 0;
+                readCout = netStream.Read(buffer, 0, 512);
+
+                while (readCout > 0)
+                {
+                    FileDLsize += readCout;
+
+                    startPos += readCout;
+
+                    fileStream.Write(buffer, 0, readCout);
+
+                    //读取剩余的数据压入到缓冲数据中
+                    readCout = netStream.Read(buffer, 0, 512);
+
+                    if (filehttpLen > 0)
+                    {
+                        DownloadBgw.ReportProgress((int)((startPos * 100) / filehttpLen));
+                    }
+
+                    if (IsCancel)
+                    {
+                        e.Cancel = true;
+                        break;
+                    }
+                }
+                fileStream.Close();
+                netStream.Close();
+                IsSucess = true;
+            }
+            catch (Exception)
+            {
+                fileStream.Close();
+                IsSucess = false;
+            }
+            e.Result = IsSucess;
+        }
+
+        /// <summary>
+        /// //获得要下载的文件的大小
+        /// </summary>
+        /// <param name="urlPath">URL</param>
+        /// <returns>long</returns>
+        private long GetFileLength(string urlPath)
+        {
+            WebRequest webre = WebRequest.Create(urlPath);
+            webre.Method = "HEAD";
+            WebResponse webres = webre.GetResponse();
+            long fileLength = 0;
+            long.TryParse(webres.Headers.Get("Content-Length"), out fileLength);
+            webres.Close();
+            return fileLength;
+        }
+    }
+}
