@@ -132,7 +132,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core
         /// </summary>
         public static string XW_ADBPath
         {
-            get { return XW_MainModulePath + "\\adb\\"; }
+            get { return System.IO.Path.Combine(XW_MainModulePath, "adb") + System.IO.Path.DirectorySeparatorChar; }
         }
 
         /// <summary>

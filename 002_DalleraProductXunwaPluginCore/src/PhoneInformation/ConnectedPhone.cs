@@ -79,7 +79,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core.PhoneInformation
                 {
                     PhoneModel = "JiaYu_G3";
                 }
-                if (device.ToUpper() == "H958" && model.Contains("Dream X"))
+                if (device.ToUpper() == "H958" && model.Contains("DREAM X"))
                 {
                     PhoneModel = "Dream X";
                 }

@@ -5,15 +5,15 @@ namespace Dallera.Product.Xunwa.Plugin.Core.PhoneInformation
 {
     public class PhoneInfo
     {
-        public string LewaVersion;
+        public string GaltetiaVersion;
         public string PhoneDevice = string.Empty;
-        public string LewaVersionType = "0";
+        public string GaltetiaVersionType = "0";
         public string PhoneModel;
         public string DeviceName = string.Empty;
 
 
         public string LessonUrl;
-        public bool IsSupportedByLewa = false;
+        public bool IsSupportedByGaltetia = false;
         public Guid PhoneGuid;
         public string DriverUrl;
         public string RecoveryUrl;
