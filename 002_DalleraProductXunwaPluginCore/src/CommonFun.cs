@@ -105,9 +105,9 @@ namespace Dallera.Product.Xunwa.Plugin.Core
         private static bool IsInsideFolder(string baseFolder, string targetPath)
         {
             string basePath = System.IO.Path.GetFullPath(baseFolder);
-            if (!basePath.EndsWith("\\"))
+            if (!basePath.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
             {
-                basePath += "\\";
+                basePath += System.IO.Path.DirectorySeparatorChar;
             }
             string fullPath = System.IO.Path.GetFullPath(targetPath);
             return fullPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);

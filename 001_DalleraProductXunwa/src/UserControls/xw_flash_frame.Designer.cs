@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Dallera.Product.Xunwa.Plugin.Core;
 using Dallera.Product.Xunwa.Properties;
 using Dallera.Product.Xunwa.Plugin.Core.PhoneInformation;
+using PhoneInformation = Dallera.Product.Xunwa.Plugin.Core.PhoneInformation;
 
 namespace Dallera.Product.Xunwa.UserControls
 {

@@ -42,7 +42,7 @@ namespace Dallera.Product.Xunwa.UserControls
             this.timer_mtk_root = new System.Windows.Forms.Timer(this.components);
             this.dt = new System.Windows.Forms.Timer(this.components);
             this.flash_processbar = new Dallera.Product.Xunwa.CommUC.uc_flash_processbar();
-            this.xw_btn_flash_cancel = new global::xw_btn_normal();
+            this.xw_btn_flash_cancel = new Dallera.Product.Xunwa.UserControls.xw_btn_normal();
             this.panel_desc_tip.SuspendLayout();
             this.SuspendLayout();
             // 

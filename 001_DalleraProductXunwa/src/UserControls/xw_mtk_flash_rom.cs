@@ -7,9 +7,9 @@ using System.Diagnostics;
 using System.IO;
 using Dallera.Product.Xunwa.Plugin.Core;
 using Dallera.Product.Xunwa.Plugin.Core.PhoneInformation;
-using Dallera.Product.Xunwa.Plugin.Core.CallADB.ADBCommand;
+using static Dallera.Product.Xunwa.Plugin.Core.CallADB.ADBCommand;
 using Dallera.Product.Xunwa.Plugin.Core.CallADB;
-using Dallera.Product.Xuwwa.Plugin.Core;
+using Dallera.Product.Xunwa.Plugin.Core;
 using Dallera.Product.Xunwa.Common;
 using Dallera.Product.Xunwa.Plugin.DriverInstall.USBControl;
 
@@ -438,7 +438,7 @@ namespace Dallera.Product.Xunwa.UserControls
                     timer_mtk_root.Start();
                     mtk_flash_step = "ROOTING";
                     break;
-                case "ROOTINT":
+                case "ROOTING":
                     if (flash_processbar.ProcessValue < 70)
                         flash_processbar.ProcessValue = flash_processbar.ProcessValue + 1;
                     //如果root失败，手机会成刷机模式，需要拔插数据线重新进入

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Dallera.Product.Xunwa;
 using Dallera.Product.Xunwa.Common;
 using Dallera.Product.Xunwa.Plugin.Core;
+using Dallera.Product.Xunwa.Plugin.Core.PhoneInformation;
 using Dallera.Product.Xunwa.Properties;
 
 namespace Dallera.Product.Xunwa.UserControls
@@ -17,7 +18,7 @@ namespace Dallera.Product.Xunwa.UserControls
 
         private CardState _cardstate = new CardState();
 
-        public Dallera.Product.Xunwa.Plugin.Core.CardState Cardstate
+        public Dallera.Product.Xunwa.Plugin.Core.PhoneInformation.CardState Cardstate
         {
             get { return _cardstate; }
             set { _cardstate = value; }
@@ -26,11 +27,11 @@ namespace Dallera.Product.Xunwa.UserControls
         private void xw_right_sdcard_tip_Load(object sender, EventArgs e)
         {
             // Any other state leaves the designer text, which is the card-missing message.
-            if (Cardstate == CardState.NoExist)
+            if (Cardstate == CardState.NoCardExisted)
             {
                 lab_descript.Text = "您的手机存储卡没有插上，无法进行刷机";
             }
-            else if (Cardstate == CardState.MemoryNoenough)
+            else if (Cardstate == CardState.SpaceNotEnough)
             {
                 lab_descript.Text = "您的存储卡容量不够，无法进行刷机";
             }

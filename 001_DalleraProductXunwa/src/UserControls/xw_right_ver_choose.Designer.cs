@@ -49,9 +49,9 @@ namespace Dallera.Product.Xunwa.UserControls
             this.radio_custom = new System.Windows.Forms.PictureBox();
             this.checkbox_del_data = new System.Windows.Forms.PictureBox();
             this.timer_control_show = new System.Windows.Forms.Timer(this.components);
-            this.xw_btn_normal_scan = new Dallera.Product.Xunwa.xw_btn_normal();
-            this.xw_left_phonemodel_show1 = new Dallera.Product.Xunwa.xw_left_phonemodel_show();
-            this.xw_btn_flash = new Dallera.Product.Xunwa.xw_btn_normal();
+            this.xw_btn_normal_scan = new Dallera.Product.Xunwa.UserControls.xw_btn_normal();
+            this.xw_left_phonemodel_show1 = new Dallera.Product.Xunwa.UserControls.xw_left_phonemodel_show();
+            this.xw_btn_flash = new Dallera.Product.Xunwa.UserControls.xw_btn_normal();
             this.panel_latest_dev.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.radio_dev_Full)).BeginInit();
             this.panel_latest_stable.SuspendLayout();
@@ -383,12 +383,12 @@ namespace Dallera.Product.Xunwa.UserControls
         private System.Windows.Forms.Label label13;
         private System.Windows.Forms.PictureBox checkbox_del_data;
         private System.Windows.Forms.Label label14;
-        private Dallera.Product.Xunwa.xw_btn_normal xw_btn_flash;
+        private Dallera.Product.Xunwa.UserControls.xw_btn_normal xw_btn_flash;
         private System.Windows.Forms.PictureBox radio_custom;
         private System.Windows.Forms.TextBox txtLocalrom;
-        private Dallera.Product.Xunwa.xw_btn_normal xw_btn_normal_scan;
+        private Dallera.Product.Xunwa.UserControls.xw_btn_normal xw_btn_normal_scan;
         private System.Windows.Forms.Label label_current_ver;
-        private Dallera.Product.Xunwa.xw_left_phonemodel_show xw_left_phonemodel_show1;
+        private Dallera.Product.Xunwa.UserControls.xw_left_phonemodel_show xw_left_phonemodel_show1;
         private System.Windows.Forms.Panel panel_latest_dev;
         private System.Windows.Forms.Panel panel_latest_stable;
         private System.Windows.Forms.Panel panel_lacal_rom;
