@@ -53,18 +53,34 @@ namespace Dallera.Product.Xunwa.Tests
                 Directory.Delete(Phones, true);
             }
             Directory.CreateDirectory(Phones);
-            for (int i = 0; i < buildProps.Length; i++)
+            foreach (string buildProp in buildProps)
             {
-                string phone = Path.Combine(Phones, "PHONE" + (i + 1));
-                Copy(Path.Combine(Root, "stubs", "sample", "phones", SamplePhone), phone);
-                if (buildProps[i] != null)
-                {
-                    File.WriteAllText(Path.Combine(phone, "build.prop"), buildProps[i]);
-                }
+                AddPhone(buildProp);
             }
             ConnectedPhone.PhoneModel = string.Empty;
             ConnectedPhone.IsMTKPhone = false;
             Const.CurrentDeviceName = string.Empty;
+        }
+
+        public static void AddPhone(string buildProp)
+        {
+            string phone = Path.Combine(Phones, "PHONE" + (Directory.GetDirectories(Phones).Length + 1));
+            Copy(Path.Combine(Root, "stubs", "sample", "phones", SamplePhone), phone);
+            if (buildProp != null)
+            {
+                File.WriteAllText(Path.Combine(phone, "build.prop"), buildProp);
+            }
+        }
+
+        /// <summary>
+        /// Puts a file of the sample's U8836D folder into another model's folder of the server.
+        /// </summary>
+        public static string Serve(string sampleFile, string model, string name)
+        {
+            string file = Path.Combine(Roms, model, name);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.Copy(Path.Combine(Roms, "U8836D", sampleFile), file, true);
+            return file;
         }
 
         public static string Prop(string phone, string name)
