@@ -7,6 +7,7 @@ using Xunit;
 
 namespace Dallera.Product.Xunwa.Tests
 {
+    [Collection("StandIns")]
     public class CoreHelpersTests
     {
         [Fact]

@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Dallera.Product.Xunwa.Tests
 {
+    [Collection("StandIns")]
     public class DownloadTests
     {
         private const string Url = "http://yun.vendor.example/files/U8836D/dev/LewaOS_U8836D_2.1.0.zip";

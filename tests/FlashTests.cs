@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Dallera.Product.Xunwa.Tests
 {
+    [Collection("StandIns")]
     public class FlashTests
     {
         public FlashTests()
@@ -25,12 +26,13 @@ namespace Dallera.Product.Xunwa.Tests
         {
             StandIns.SetPhones("ro.product.device=G2\nro.build.display.id=JY_G2H_V1\n");
             StandIns.Serve("recovery.zip", "JiaYu_G2H", "recovery.zip");
-            StandIns.Serve("stable/LewaOS_U8836D_2.0.0.zip", "G2", "stable/LewaOS_G2_2.0.0.zip");
+            // A phone without the OS reports no version type: the first flash takes the development line.
+            StandIns.Serve("dev/LewaOS_U8836D_2.1.0.zip", "G2", "dev/LewaOS_G2_2.1.0.zip");
             Ui.Run(() =>
             {
                 Main main = Ui.ShowMain();
                 xw_right_default_flash first = Ui.WaitFor<xw_right_default_flash>(main);
-                Ui.WaitFor<Label>(first, l => l.Text == "最新版本 v2.0.0");
+                Ui.WaitFor<Label>(first, l => l.Text == "最新版本 v2.1.0");
                 Ui.Click(Ui.Named(first, "xw_btn_normal_flash"));
                 Ui.WaitFor<xw_mtk_flash_rom>(main);
                 Ui.WaitFor<xw_right_flash_finished>(main);
@@ -39,9 +41,9 @@ namespace Dallera.Product.Xunwa.Tests
             Assert.Equal(OperationState.ROM_FLASH_SUCCESS, Const.OperatePhoneState);
             Assert.Equal(1, Const.Flash_PreStep);
             string folder = Path.Combine(Const.XW_MainModulePath, "flash_image", "JiaYu_G2H");
-            Assert.True(File.Exists(Path.Combine(folder, "LewaOS_G2_2.0.0.zip")));
+            Assert.True(File.Exists(Path.Combine(folder, "LewaOS_G2_2.1.0.zip")));
             Assert.True(File.Exists(Path.Combine(folder, "recovery", "MT6577_Android_scatter_emmc.txt")));
-            Assert.Equal("2.0.0", StandIns.Prop("PHONE1", "ro.lewa.version"));
+            Assert.Equal("2.1.0", StandIns.Prop("PHONE1", "ro.lewa.version"));
             // A first flash always wipes the data.
             Assert.Empty(PhoneData);
         }

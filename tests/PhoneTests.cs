@@ -5,6 +5,7 @@ using Xunit;
 
 namespace Dallera.Product.Xunwa.Tests
 {
+    [Collection("StandIns")]
     public class PhoneTests
     {
         [Theory]

@@ -9,6 +9,7 @@ using Xunit;
 
 namespace Dallera.Product.Xunwa.Tests
 {
+    [Collection("StandIns")]
     public class ScreenTests
     {
         private static Label Label(Control page, string name, string text)

@@ -23,6 +23,7 @@ namespace Dallera.Product.Xunwa.Tests
         public static readonly string Phones = Path.Combine(Work, "phones");
         public static readonly string Roms = Path.Combine(Work, "roms");
         public static readonly string SamplePhone = "0123456789ABCDEF";
+        private static Process server;
 
         static StandIns()
         {
@@ -32,14 +33,19 @@ namespace Dallera.Product.Xunwa.Tests
             free.Start();
             int port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
-            Process server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Root, "stubs", "server", "server.py") + "\" " + port + " \"" + Roms + "\"") { UseShellExecute = false });
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => server.Kill();
+            server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Root, "stubs", "server", "server.py") + "\" " + port + " \"" + Roms + "\"") { UseShellExecute = false });
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", port);
             for (int i = 0; i < 100; i++)
             {
                 try { new TcpClient("127.0.0.1", port).Close(); break; }
                 catch (SocketException) { Thread.Sleep(100); }
             }
+        }
+
+        public static void StopServer()
+        {
+            server.Kill();
+            server.WaitForExit();
         }
 
         /// <summary>
@@ -105,6 +111,22 @@ namespace Dallera.Product.Xunwa.Tests
             foreach (string dir in Directory.GetDirectories(from))
             {
                 Copy(dir, Path.Combine(to, Path.GetFileName(dir)));
+            }
+        }
+    }
+
+    /// <summary>
+    /// Every test class is in this collection, so that the server is stopped after the last test: the test host is
+    /// ended without ProcessExit.
+    /// </summary>
+    [CollectionDefinition("StandIns")]
+    public class StandInsCollection : ICollectionFixture<StandInsCollection.Server>
+    {
+        public class Server : IDisposable
+        {
+            public void Dispose()
+            {
+                StandIns.StopServer();
             }
         }
     }

@@ -365,7 +365,9 @@ namespace Dallera.Product.Xunwa
             phone.PhoneDevice = ADBCommand.CallADB.Invoke("shell getprop ro.product.device").Trim();
             phone.IsMTKPhone = ConnectedPhone.IsMTKPhone;
             phone.GaltetiaVersion = ADBCommand.CallADB.Invoke("shell getprop ro.lewa.version").Trim();
-            phone.GaltetiaVersionType = ADBCommand.CallADB.Invoke("shell getprop ro.lewa.version.type").Trim();
+            // 未刷系统的手机没有该属性，保留 PhoneInfo 默认的开发版 "0"
+            string versionType = ADBCommand.CallADB.Invoke("shell getprop ro.lewa.version.type").Trim();
+            phone.GaltetiaVersionType = versionType == string.Empty ? phone.GaltetiaVersionType : versionType;
             // 配置文件中列出的型号才支持
             string model = phone.PhoneModel.ToUpper();
             phone.IsSupportedByGaltetia = Const.SupportPhones.ContainsValue(model) || Const.MTKPhone.Any(m => m.Trim().ToUpper() == model);
