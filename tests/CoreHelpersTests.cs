@@ -17,7 +17,8 @@ namespace Dallera.Product.Xunwa.Tests
             string dest = Path.Combine(StandIns.Work, "unzip", "out");
             using (ZipOutputStream z = new ZipOutputStream(File.Create(zip)))
             {
-                foreach (string name in new[] { "scatter.txt", "../evil.txt" })
+                // An entry in a folder that has no entry of its own.
+                foreach (string name in new[] { "scatter.txt", "../evil.txt", "recovery/scatter.txt" })
                 {
                     z.PutNextEntry(new ZipEntry(name));
                     byte[] data = Encoding.ASCII.GetBytes(name);
@@ -27,6 +28,7 @@ namespace Dallera.Product.Xunwa.Tests
 
             Assert.True(CommonFun.UnZip(zip, dest));
             Assert.Equal("scatter.txt", File.ReadAllText(Path.Combine(dest, "scatter.txt")));
+            Assert.Equal("recovery/scatter.txt", File.ReadAllText(Path.Combine(dest, "recovery", "scatter.txt")));
             Assert.False(File.Exists(Path.Combine(StandIns.Work, "unzip", "evil.txt")));
             Assert.False(CommonFun.UnZip(Path.Combine(StandIns.Work, "missing.zip"), dest));
         }
@@ -69,8 +71,8 @@ namespace Dallera.Product.Xunwa.Tests
         {
             StandIns.SetPhones("ro.product.device=N820\n", "ro.product.device=U8836D\n");
 
-            // Two phones and no name: adb refuses, and its error goes to standard error.
-            Assert.Equal("", ADBCommand.CallADB.Invoke("shell getprop ro.product.device").Trim());
+            // Two phones and no name: adb refuses on standard error, which is the answer when standard output is empty.
+            Assert.Equal("error: more than one device and emulator", ADBCommand.CallADB.Invoke("shell getprop ro.product.device").Trim());
             Assert.Equal("N820", CmdInvoke.Invoke(Const.XW_ADBPath + "adb.exe", "-s PHONE1 shell getprop ro.product.device").Trim());
             Const.CurrentDeviceName = "PHONE2";
             Assert.Equal("U8836D", ADBCommand.CallADB.Invoke("shell getprop ro.product.device").Trim());

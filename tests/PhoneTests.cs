@@ -9,17 +9,19 @@ namespace Dallera.Product.Xunwa.Tests
     public class PhoneTests
     {
         [Theory]
-        [InlineData("ro.product.device=blade\nro.product.model=ZTE-BLADE\n", "V880", false)]
-        [InlineData("ro.product.device=G2\nro.build.display.id=JY_G2H_V1\n", "JiaYu_G2H", true)]
-        [InlineData("ro.product.device=H958\nro.product.model=JY-G3\n", "JiaYu_G3", true)]
-        [InlineData("ro.product.device=H958\nro.product.model=Dream X\n", "Dream X", true)]
-        [InlineData("ro.product.device=X1\nro.lewa.device=N820\n", "X1", false)]
-        public void GetPhone_MapsTheModelAndFindsMtkPhones(string buildProp, string model, bool mtk)
+        [InlineData("ro.product.device=blade\nro.product.model=ZTE-BLADE\n", "V880", false, false)]
+        [InlineData("ro.product.device=G2\nro.build.display.id=JY_G2H_V1\n", "JiaYu_G2H", true, false)]
+        [InlineData("ro.product.device=H958\nro.product.model=JY-G3\n", "JiaYu_G3", true, false)]
+        [InlineData("ro.product.device=H958\nro.product.model=Dream X\n", "Dream X", true, false)]
+        [InlineData("ro.product.device=X1\nro.lewa.device=N820\n", "X1", false, true)]
+        public void GetPhone_MapsTheModelAndFindsMtkPhones(string buildProp, string model, bool mtk, bool lewa)
         {
             StandIns.SetPhones(buildProp);
             ConnectedPhone.GetPhone();
             Assert.Equal(model, ConnectedPhone.PhoneModel);
             Assert.Equal(mtk, ConnectedPhone.IsMTKPhone);
+            // Only a phone that names its OS device is one of the OS's own.
+            Assert.Equal(lewa, ConnectedPhone.isLewa);
         }
 
         [Fact]
@@ -44,6 +46,17 @@ namespace Dallera.Product.Xunwa.Tests
 
             Directory.Delete(Path.Combine(StandIns.Phones, "PHONE1", "mnt", "sdcard"), true);
             Assert.Equal(CardState.NoCardExisted, new SDCard().GetSDState());
+            // The card asked again after its 3-second cache has no room left.
+            System.Threading.Thread.Sleep(3000);
+            Assert.Equal(CardState.SpaceNotEnough, card.IsCardSpaceAvailable(1));
+
+            // A short file system name stands on the line of its figures.
+            StandIns.SetPhones((string)null);
+            Directory.CreateDirectory(Path.Combine(StandIns.Phones, "PHONE1", "proc"));
+            File.WriteAllText(Path.Combine(StandIns.Phones, "PHONE1", "proc", "mounts"), "/dev/fuse /mnt/sdcard fuse rw 0 0\n");
+            SDCard fuse = new SDCard();
+            Assert.Equal(CardState.CardExisted, fuse.GetSDState());
+            Assert.True(fuse.TotalSpace >= fuse.FreeSpace && fuse.FreeSpace > 0);
         }
 
         [Fact]
@@ -63,9 +76,12 @@ namespace Dallera.Product.Xunwa.Tests
             Assert.Equal("3.0", new GetOSUpGradeInfo("BLADE", "", "0").UpLevelInfo.NewVersion);
 
             // An unknown model gets an empty answer, and no field is set.
-            OSUpGradeInfo none = new GetOSUpGradeInfo("NOSUCH", "", "0").UpLevelInfo;
+            string unknown = "NOSUCH" + System.Guid.NewGuid().ToString("N");
+            OSUpGradeInfo none = new GetOSUpGradeInfo(unknown, "", "0").UpLevelInfo;
             Assert.Null(none.NewVersion);
             Assert.Null(none.FullPackDownloadPath);
+            // The failure is in the log.
+            Assert.Contains("Get the upgrade info of " + unknown + " error:", File.ReadAllText(Const.XW_LogFileName));
         }
     }
 }

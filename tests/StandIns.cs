@@ -29,17 +29,27 @@ namespace Dallera.Product.Xunwa.Tests
         {
             Process.Start("python3", "\"" + Path.Combine(Root, "stubs", "sample", "make.py") + "\" \"" + Work + "\"").WaitForExit();
             Environment.SetEnvironmentVariable("XUNWA_PHONES", Phones);
+            int port;
+            server = StartServer("\"" + Path.Combine(Root, "stubs", "server", "server.py") + "\" {0} \"" + Roms + "\"", out port);
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", port);
+        }
+
+        /// <summary>
+        /// Starts python3 with these arguments, {0} standing for a free port of 127.0.0.1, and waits until it answers there.
+        /// </summary>
+        public static Process StartServer(string arguments, out int port)
+        {
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
-            server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Root, "stubs", "server", "server.py") + "\" " + port + " \"" + Roms + "\"") { UseShellExecute = false });
-            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", port);
+            Process started = Process.Start(new ProcessStartInfo("python3", string.Format(arguments, port)) { UseShellExecute = false });
             for (int i = 0; i < 100; i++)
             {
                 try { new TcpClient("127.0.0.1", port).Close(); break; }
                 catch (SocketException) { Thread.Sleep(100); }
             }
+            return started;
         }
 
         public static void StopServer()

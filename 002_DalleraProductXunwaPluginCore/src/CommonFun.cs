@@ -71,6 +71,8 @@ namespace Dallera.Product.Xunwa.Plugin.Core
                         {
                             if (theEntry.Name != string.Empty)
                             {
+                                // 压缩包中可能没有单独的目录项，先建好文件所在目录
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(full_filename + theEntry.Name));
                                 streamWriter = System.IO.File.Create(full_filename + theEntry.Name);
                                 while (true)
                                 {
@@ -229,7 +231,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core
                     System.IO.Directory.CreateDirectory(Const.XW_LogFilePath);
                 }
                 System.IO.StreamWriter sw = System.IO.File.AppendText(Const.XW_LogFileName);
-                sw.WriteLine(DateTime.Now.ToString("yy-MM-dd hh:mm:ss") + "  ##########  " + message);
+                sw.WriteLine(DateTime.Now.ToString("yy-MM-dd HH:mm:ss") + "  ##########  " + message);
                 sw.Flush();
                 sw.Close();
             }

@@ -80,7 +80,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core
         /// </summary>
         public static OperationState OperatePhoneState = OperationState.Ready;
 
-        private static string _MTKPhone = null;
+        private static string _MTKPhone = string.Empty;
 
         private static string _SoftFontName = string.Empty;
 
@@ -309,7 +309,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core
         public static PhoneURLInfo GetPhoneSerInfoByModel(string phoneModel)
         {
             PhoneURLInfo result = new PhoneURLInfo();
-            string strResult = HttpGetResult.GetResBtWebClient("http://admin.vendor.example/xunwa/getres?phonemodel=" + phoneModel);
+            string strResult = HttpGetResult.GetResBtWebClient("http://admin.vendor.example/xunwa/getres?phonemodel=" + System.Uri.EscapeDataString(phoneModel));
             if (!string.IsNullOrEmpty(strResult))
             {
                 // 如果服务器返回不是xml格式的数据，直接返回空的PhoneURLInfo

@@ -318,6 +318,10 @@ namespace Dallera.Product.Xunwa.UserControls
                         }
                         continue;
                     }
+                    if (xwbtntmp != xwbtn)
+                    {
+                        continue;
+                    }
 
                     if (xwbtntmp.Name.Contains("flash"))
                     {
@@ -339,6 +343,11 @@ namespace Dallera.Product.Xunwa.UserControls
 
         private void ChangeButtonStatus(xw_btn_normal xwbtn)
         {
+            // 禁用的按钮保持禁用图片
+            if (!xwbtn.Enabled)
+            {
+                return;
+            }
             if (xwbtn.Name == str_current_btn_down)
             {
                 if (xwbtn.Name.Contains("flash"))
@@ -409,9 +418,9 @@ namespace Dallera.Product.Xunwa.UserControls
             {
                 return;
             }
+            str_current_btn_down = this.xw_btn_flash.Name.ToString();
             LoadUI();
             this.xw_btn_flash.BackgroundImage = this.flash_select;
-            str_current_btn_down = this.xw_btn_flash.Name.ToString();
             this.xw_btn_flash.CustomFontColor = Color.White;
         }
 
@@ -569,6 +578,8 @@ namespace Dallera.Product.Xunwa.UserControls
                 xw_right_internet_unconnected xw_tip = new xw_right_internet_unconnected();
                 this.panel_right.Controls.Clear();
                 this.panel_right.Controls.Add(xw_tip);
+                // 页面未加载，再次点击时重新加载
+                str_current_btn_down = String.Empty;
                 return false;
             }
             return true;

@@ -318,9 +318,9 @@ namespace Dallera.Product.Xunwa.UserControls
                     // InstallMTKDriver reads it.
                     if (!MTKDriversIsInstalled)
                     {
-                        mtk_driver_type = 0;
                         if (!BGWInstallMTKDriver.IsBusy)
                         {
+                            mtk_driver_type = 0;
                             BGWInstallMTKDriver.RunWorkerAsync();
                         }
                     }
@@ -370,9 +370,9 @@ namespace Dallera.Product.Xunwa.UserControls
 
                 if (!MTKDAdriver)
                 {
-                    mtk_driver_type = 1;
                     if (!BGWInstallMTKDriver.IsBusy)
                     {
+                        mtk_driver_type = 1;
                         BGWInstallMTKDriver.RunWorkerAsync();
                     }
                 }
@@ -706,7 +706,7 @@ namespace Dallera.Product.Xunwa.UserControls
                 // shell can be opened.
                 ret = CallADB.Invoke("devices");
                 ret = CallADB.Invoke("shell getprop ro.product.device");
-                if (!string.IsNullOrEmpty(ret) && !ret.Contains("getprop: not found"))
+                if (!string.IsNullOrEmpty(ret) && !ret.Contains("getprop: not found") && !ret.Contains("error:"))
                 {
                     flag = true;
                 }

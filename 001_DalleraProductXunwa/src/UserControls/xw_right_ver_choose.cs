@@ -225,6 +225,7 @@ namespace Dallera.Product.Xunwa.UserControls
                 UpdateSelectItem(radio_custom.Name);
                 IsSelectedItem = true;
             }
+            openFileDialog1.Dispose();
         }
 
         private void timer_control_show_Tick(object sender, EventArgs e)

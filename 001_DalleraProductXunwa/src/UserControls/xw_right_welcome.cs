@@ -99,23 +99,25 @@ namespace Dallera.Product.Xunwa.UserControls
             ParentPanel.Controls.Add(vist);
             // Lets the new screen paint before the click handler returns.
             Application.DoEvents();
+            // Released once this click has been handled.
+            ParentPanel.BeginInvoke(new MethodInvoker(this.Dispose));
             return;
         }
         private void OpenSina()
         {
-            System.Diagnostics.Process.Start("http://service.weibo.com/share/share.php?url=http%3A%2F%2Fwww.romtool.example/xunwa.html&pic=&title=" + sb.ToString() + "&appkey=&ralateUid=");
+            System.Diagnostics.Process.Start("http://service.weibo.com/share/share.php?url=http%3A%2F%2Fwww.romtool.example/xunwa.html&pic=&title=" + Uri.EscapeDataString(sb.ToString()) + "&appkey=&ralateUid=");
             return;
         }
 
         private void OpenTencent()
         {
-            System.Diagnostics.Process.Start(" http://share.v.t.qq.com/index.php?c=share&a=index&url=http%3A%2F%2Fbbs.romtool.example&appkey=&title=" + sb.ToString() );
+            System.Diagnostics.Process.Start("http://share.v.t.qq.com/index.php?c=share&a=index&url=http%3A%2F%2Fbbs.romtool.example&appkey=&title=" + Uri.EscapeDataString(sb.ToString()) );
             return;
         }
 
         private void OpenRenren()
         {
-            System.Diagnostics.Process.Start("http://share.renren.com/share/buttonshare?link=http://bbs.romtool.example&title=" + sb.ToString() );
+            System.Diagnostics.Process.Start("http://share.renren.com/share/buttonshare?link=http://bbs.romtool.example&title=" + Uri.EscapeDataString(sb.ToString()) );
             return;
         }
 

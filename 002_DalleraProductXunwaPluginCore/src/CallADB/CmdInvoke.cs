@@ -112,6 +112,8 @@ namespace Dallera.Product.Xunwa.Plugin.Core.CallADB
 
                 thReader = new Thread(ReadStreamInfo);
                 thReader.Start();
+                // 同时读取错误输出，避免其写满管道时进程阻塞
+                new Thread(() => _error.Append(process.StandardError.ReadToEnd())).Start();
 
                 process.WaitForExit();
             }
@@ -162,7 +164,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core.CallADB
             psi.WindowStyle = ProcessWindowStyle.Normal;
             psi.UseShellExecute = false;
             psi.Arguments = "start-server";
-            Process.Start(psi);
+            Process.Start(psi).Dispose();
         }
     }
 }

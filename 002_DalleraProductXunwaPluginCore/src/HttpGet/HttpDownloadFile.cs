@@ -53,11 +53,15 @@ namespace Dallera.Product.Xunwa.Plugin.Core.HttpGet
 
         public void DownloadFileAsync(string urlPath, string filePath)
         {
-            IsCancel = false;
-            strFileName = filePath;
-            url = urlPath;
+            // 正在下载时不改动当前任务
             if (!DownloadBgw.IsBusy)
+            {
+                IsCancel = false;
+                FileDLsize = 0;
+                strFileName = filePath;
+                url = urlPath;
                 DownloadBgw.RunWorkerAsync();
+            }
         }
 
         private void DownloadBgw_DoWork(object sender, DoWorkEventArgs e)
@@ -115,6 +119,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core.HttpGet
                 startPos = 0;
             }
 
+            Stream netStream = null;
             try
             {
                 //打开网络连接
@@ -125,10 +130,18 @@ namespace Dallera.Product.Xunwa.Plugin.Core.HttpGet
 
                 if (startPos > 0)
                 {
-                    request.AddRange((int)startPos);
+                    request.AddRange(startPos);
                 }
 
-                Stream netStream = request.GetResponse().GetResponseStream();
+                var response = (HttpWebResponse)request.GetResponse();
+                // 服务器不支持断点续传时返回的是整个文件，从头重新写入
+                if (startPos > 0 && response.StatusCode != HttpStatusCode.PartialContent)
+                {
+                    fileStream.SetLength(0);
+                    startPos = 0;
+                    FileTotalSize = filehttpLen;
+                }
+                netStream = response.GetResponseStream();
 
                 var buffer = new byte[512];
 
@@ -165,6 +178,10 @@ namespace Dallera.Product.Xunwa.Plugin.Core.HttpGet
             catch (Exception)
             {
                 fileStream.Close();
+                if (netStream != null)
+                {
+                    netStream.Close();
+                }
                 IsSucess = false;
             }
             e.Result = IsSucess;

@@ -48,12 +48,12 @@ namespace Dallera.Product.Xunwa.Plugin.Core.PhoneInformation
                 string model = ADBCommand.CallADB.Invoke("shell getprop ro.product.model").ToUpper().Trim();
 
                 //如果获取为空或者设备在被adb占用保持就显示为空，否则设备占用后release Client时会死
-                if (string.IsNullOrEmpty(device) || device.Contains("daemon not running") || device.Contains("GETPROP: NOT FOUND"))
+                if (string.IsNullOrEmpty(device) || device.Contains("DAEMON NOT RUNNING") || device.Contains("GETPROP: NOT FOUND") || device.StartsWith("ERROR:"))
                 {
                     return;
                 }
 
-                isLewa = !string.IsNullOrEmpty(ADBCommand.CallADB.Invoke("shell getprop ro.product.model").ToUpper().Trim());//含有ro.product.model的属性即为lewaos定制机
+                isLewa = !string.IsNullOrEmpty(lewadevice);//含有ro.lewa.device的属性即为lewaos定制机
 
                 PhoneModel = GetMappedModelType(device);
 

@@ -38,7 +38,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core.PhoneInformation
 
                 //stable值为0表示定版,值为1表示非定版
 
-                string strUrl = Const.LeWaOS_UpGradeInfo_Link + phoneModel + "&stable=" + lewaVersionType;
+                string strUrl = Const.LeWaOS_UpGradeInfo_Link + Uri.EscapeDataString(phoneModel) + "&stable=" + lewaVersionType;
 
                 int count = 0;
                 string strResult = HttpGetResult.GetHttpContent(strUrl);
@@ -100,15 +100,17 @@ namespace Dallera.Product.Xunwa.Plugin.Core.PhoneInformation
                         }
                         versionIndex++;
                     }
-                    if (fileNamesTemp.Length > 0)
+                    // 升级包列表为空或没有当前版本时，没有可用的升级包
+                    if (fileNamesTemp != null && versionIndex < fileNamesTemp.Length)
                     {
                         LewaUpgradeInfo.UpgradePackDownloadPath = fileNamesTemp[versionIndex].ToString();
                         LewaUpgradeInfo.UpdatePackSize = fileSizesTemp[versionIndex].ToString();
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                CommonFun.WriteErrorLog("Get the upgrade info of " + phoneModel + " error:" + ex.ToString());
             }
 
             return LewaUpgradeInfo;

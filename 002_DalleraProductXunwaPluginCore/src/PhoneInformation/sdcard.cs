@@ -38,6 +38,8 @@ namespace Dallera.Product.Xunwa.Plugin.Core.PhoneInformation
                 return;
 
             preCheckTime = DateTime.Now;
+            // 每次重新获取，未检测到SD卡时不保留上次的容量
+            FreeSpace = TotalSpace = Used = 0;
 
             string ret = string.Empty;
 
@@ -88,9 +90,11 @@ namespace Dallera.Product.Xunwa.Plugin.Core.PhoneInformation
 
                     if (contentList.Count >= 5)
                     {
-                        TotalSpace = int.Parse(contentList[0].ToString()) / 1024;
-                        Used = int.Parse(contentList[1].ToString()) / 1024;
-                        FreeSpace = int.Parse(contentList[2].ToString()) / 1024;
+                        // 设备名较短时与容量同在一行，位于第一列
+                        int first = contentList.Count - 5;
+                        TotalSpace = int.Parse(contentList[first].ToString()) / 1024;
+                        Used = int.Parse(contentList[first + 1].ToString()) / 1024;
+                        FreeSpace = int.Parse(contentList[first + 2].ToString()) / 1024;
                     }
 
                     sdState = CardState.CardExisted;
