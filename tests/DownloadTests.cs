@@ -57,6 +57,8 @@ namespace Dallera.Product.Xunwa.Tests
             object result = null;
             download.DownloadWorkerCompletedEventHandle += (s, e) => { result = e.Result; done.Set(); };
             download.DownloadFileAsync(url, file);
+            // Until the server has answered, a new file is not reported as having nothing to fetch (0).
+            Assert.True(File.Exists(file) || download.FileTotalSize != 0);
             Assert.True(done.WaitOne(20000));
             Assert.Equal(true, result);
             return download;

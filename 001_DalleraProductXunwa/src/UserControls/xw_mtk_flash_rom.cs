@@ -149,7 +149,7 @@ namespace Dallera.Product.Xunwa.UserControls
             DownLoadTime++;
             double size = Convert.ToDouble(drom.DownloadRecovery.FileDLsize) + Convert.ToDouble(drom.DownloadRom.FileDLsize);
             double totalSize = drom.DownloadRecovery.FileTotalSize + drom.DownloadRom.FileTotalSize;
-            // Also taken while neither download reports a total size.
+            // Taken when neither download has anything to fetch; a size not yet known is -1.
             if (totalSize == 0)                                                 //下载完毕后开始刷机
             {
                 dt.Stop();

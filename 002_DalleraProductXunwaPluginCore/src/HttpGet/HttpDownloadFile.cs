@@ -9,7 +9,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core.HttpGet
     {
         private BackgroundWorker DownloadBgw = new BackgroundWorker();
         private bool IsCancel = false;
-        public long FileTotalSize = 0; // 需要下载的文件的总大小
+        public long FileTotalSize = 0; // 需要下载的文件的总大小，得知前为-1，0表示无需下载
 
         // 提供给程序使用的属性
         public long FileDLsize = 0;   // 已经下载的大小
@@ -58,6 +58,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core.HttpGet
             {
                 IsCancel = false;
                 FileDLsize = 0;
+                FileTotalSize = -1;
                 strFileName = filePath;
                 url = urlPath;
                 DownloadBgw.RunWorkerAsync();
@@ -68,6 +69,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core.HttpGet
         {
             if (string.IsNullOrEmpty(strFileName.Trim()) || string.IsNullOrEmpty(url.Trim()))
             {
+                FileTotalSize = 0;
                 e.Result = false;
                 return;
             }
@@ -94,6 +96,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core.HttpGet
 
                 if (fi.Length == filehttpLen)
                 {
+                    FileTotalSize = 0;
                     e.Result = true;
                     //本地文件已下载成功-直接返回
                     return;
