@@ -98,7 +98,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core
         /// <summary>
         /// 获取当前用户的我的文档目录
         /// </summary>
-        public static string PersonalFloderPath
+        public static string PersonalFolderPath
         {
             get { return System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal); }
         }
@@ -108,7 +108,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core
         /// </summary>
         public static string XW_LogFilePath
         {
-            get { return PersonalFloderPath + @"\xunwa\log\"; }
+            get { return PersonalFolderPath + @"\xunwa\log\"; }
         }
 
         /// <summary>
@@ -254,14 +254,14 @@ namespace Dallera.Product.Xunwa.Plugin.Core
         {
             get
             {
-                string phonelist = string.Empty;
+                string phoneModel = string.Empty;
 
                 if (XW_Settings.SelectSingleNode("//TEST/PhoneModel") != null)
                 {
-                    phonelist = XW_Settings.SelectSingleNode("//TEST/PhoneModel").InnerText.ToString();
+                    phoneModel = XW_Settings.SelectSingleNode("//TEST/PhoneModel").InnerText.ToString();
                 }
 
-                return phonelist;
+                return phoneModel;
             }
         }
 
@@ -272,14 +272,14 @@ namespace Dallera.Product.Xunwa.Plugin.Core
         {
             get
             {
-                string phonelist = string.Empty;
+                string scatterPath = string.Empty;
 
                 if (XW_Settings.SelectSingleNode("//TEST/ScaterPath") != null)
                 {
-                    phonelist = XW_Settings.SelectSingleNode("//TEST/ScaterPath").InnerText.ToString();
+                    scatterPath = XW_Settings.SelectSingleNode("//TEST/ScaterPath").InnerText.ToString();
                 }
 
-                return phonelist;
+                return scatterPath;
             }
         }
 
@@ -290,14 +290,14 @@ namespace Dallera.Product.Xunwa.Plugin.Core
         {
             get
             {
-                string phonelist = string.Empty;
+                string romPath = string.Empty;
 
                 if (XW_Settings.SelectSingleNode("//TEST/RomPath") != null)
                 {
-                    phonelist = XW_Settings.SelectSingleNode("//TEST/RomPath").InnerText.ToString();
+                    romPath = XW_Settings.SelectSingleNode("//TEST/RomPath").InnerText.ToString();
                 }
 
-                return phonelist;
+                return romPath;
             }
         }
 
@@ -309,7 +309,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core
         public static PhoneURLInfo GetPhoneSerInfoByModel(string phoneModel)
         {
             PhoneURLInfo result = new PhoneURLInfo();
-            string strResult = HttpGetResult.GetResBtWebClient("http://admin.vendor.example/xunwa/getres?phonemodel=" + System.Uri.EscapeDataString(phoneModel));
+            string strResult = HttpGetResult.GetResByWebClient("http://admin.vendor.example/xunwa/getres?phonemodel=" + System.Uri.EscapeDataString(phoneModel));
             if (!string.IsNullOrEmpty(strResult))
             {
                 // 如果服务器返回不是xml格式的数据，直接返回空的PhoneURLInfo

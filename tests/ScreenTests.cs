@@ -94,7 +94,7 @@ namespace Dallera.Product.Xunwa.Tests
         public void PhonePicture_IsLoadedFromTheServerAndKept()
         {
             string url = "http://admin.vendor.example/files/U8836D/phonepic.png";
-            string kept = Const.PersonalFloderPath + "\\xunwa\\img\\U8836D\\phonepic.png";
+            string kept = Const.PersonalFolderPath + "\\xunwa\\img\\U8836D\\phonepic.png";
             File.Delete(kept);
             SystemConnectedPhones.Current = new PhoneInfo { PhoneModel = "U8836D", ImageUrl = url, IsSupportedByGaltetia = true };
             Ui.Run(() =>

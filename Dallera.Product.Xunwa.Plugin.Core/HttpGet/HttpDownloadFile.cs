@@ -85,7 +85,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core.HttpGet
             {
             }
 
-            bool IsSucess = false;
+            bool IsSuccess = false;
             long startPos = 0;
             FileStream fileStream;
 
@@ -149,19 +149,19 @@ namespace Dallera.Product.Xunwa.Plugin.Core.HttpGet
                 var buffer = new byte[512];
 
                 //首次的下载数据量
-                int readCout = 0;
-                readCout = netStream.Read(buffer, 0, 512);
+                int readCount = 0;
+                readCount = netStream.Read(buffer, 0, 512);
 
-                while (readCout > 0)
+                while (readCount > 0)
                 {
-                    FileDLsize += readCout;
+                    FileDLsize += readCount;
 
-                    startPos += readCout;
+                    startPos += readCount;
 
-                    fileStream.Write(buffer, 0, readCout);
+                    fileStream.Write(buffer, 0, readCount);
 
                     //读取剩余的数据压入到缓冲数据中
-                    readCout = netStream.Read(buffer, 0, 512);
+                    readCount = netStream.Read(buffer, 0, 512);
 
                     if (filehttpLen > 0)
                     {
@@ -176,7 +176,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core.HttpGet
                 }
                 fileStream.Close();
                 netStream.Close();
-                IsSucess = true;
+                IsSuccess = true;
             }
             catch (Exception)
             {
@@ -185,9 +185,9 @@ namespace Dallera.Product.Xunwa.Plugin.Core.HttpGet
                 {
                     netStream.Close();
                 }
-                IsSucess = false;
+                IsSuccess = false;
             }
-            e.Result = IsSucess;
+            e.Result = IsSuccess;
         }
 
         /// <summary>

@@ -13,7 +13,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core.HttpGet
         /// <summary>
         /// 使用WebClient获取页面内容，失败时返回空
         /// </summary>
-        public static string GetResBtWebClient(string url)
+        public static string GetResByWebClient(string url)
         {
             try
             {

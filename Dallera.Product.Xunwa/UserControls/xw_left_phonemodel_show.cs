@@ -61,7 +61,7 @@ namespace Dallera.Product.Xunwa.UserControls
             get
             {
                 // The path always ends with a backslash, so a model name can be appended directly.
-                return Const.PersonalFloderPath + "\\xunwa\\img\\";
+                return Const.PersonalFolderPath + "\\xunwa\\img\\";
             }
         }
 
