@@ -43,18 +43,15 @@ namespace Dallera.Product.Xunwa.Plugin.Core
                     {
                         System.IO.Directory.CreateDirectory(directoryName);
                     }
-                    // 创建解压所在目录
-                    string full_filename = directoryName;
-
                     // 解压文件并保存
                     byte[] data = new byte[2048];
-                    int size = 2048;
+                    int size = data.Length;
                     ICSharpCode.SharpZipLib.Zip.ZipEntry theEntry = null;
                     System.IO.FileStream streamWriter = null;
 
                     while ((theEntry = s.GetNextEntry()) != null)
                     {
-                        if (!IsInsideFolder(directoryName, full_filename + theEntry.Name))
+                        if (!IsInsideFolder(directoryName, directoryName + theEntry.Name))
                         {
                             continue;
                         }
@@ -62,9 +59,9 @@ namespace Dallera.Product.Xunwa.Plugin.Core
                         if (theEntry.IsDirectory)
                         {
                             // 文件是目录的话，创建此目录
-                            if (!System.IO.Directory.Exists(full_filename + theEntry.Name))
+                            if (!System.IO.Directory.Exists(directoryName + theEntry.Name))
                             {
-                                System.IO.Directory.CreateDirectory(full_filename + theEntry.Name);
+                                System.IO.Directory.CreateDirectory(directoryName + theEntry.Name);
                             }
                         }
                         else
@@ -72,8 +69,8 @@ namespace Dallera.Product.Xunwa.Plugin.Core
                             if (theEntry.Name != string.Empty)
                             {
                                 // 压缩包中可能没有单独的目录项，先建好文件所在目录
-                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(full_filename + theEntry.Name));
-                                streamWriter = System.IO.File.Create(full_filename + theEntry.Name);
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(directoryName + theEntry.Name));
+                                streamWriter = System.IO.File.Create(directoryName + theEntry.Name);
                                 while (true)
                                 {
                                     size = s.Read(data, 0, data.Length);
@@ -122,7 +119,6 @@ namespace Dallera.Product.Xunwa.Plugin.Core
         /// <returns>MD5摘要</returns>
         public static string getMD5Hash(string pathName)
         {
-            string strResult = "";
             string strHashData = "";
             byte[] FileData;
             System.IO.FileStream objFile = null;
@@ -135,13 +131,12 @@ namespace Dallera.Product.Xunwa.Plugin.Core
                 objFile.Close();
                 strHashData = System.BitConverter.ToString(FileData);
                 strHashData = strHashData.Replace("-", "");
-                strResult = strHashData;
             }
             catch
             {
                 throw;
             }
-            return strResult;
+            return strHashData;
         }
 
         /// <summary>

@@ -198,13 +198,13 @@ namespace Dallera.Product.Xunwa.Plugin.Core
             {
                 if (phone.SelectSingleNode("DisplayName") != null)
                 {
-                    string ProductModelName = phone.SelectSingleNode("DisplayName").InnerText.ToString();
+                    string ProductModelName = phone.SelectSingleNode("DisplayName").InnerText;
                     XmlNodeList ProductIdList = phone.SelectNodes("Keys/Key");
                     if (ProductIdList != null && ProductIdList.Count > 0)
                     {
                         foreach (XmlNode ProductValueNode in ProductIdList)
                         {
-                            productList.Add(ProductValueNode.InnerText.ToString().ToUpper(), ProductModelName.ToUpper());
+                            productList.Add(ProductValueNode.InnerText.ToUpper(), ProductModelName.ToUpper());
                         }
                     }
                 }
@@ -220,11 +220,10 @@ namespace Dallera.Product.Xunwa.Plugin.Core
         {
             get
             {
-                string phonelist = string.Empty;
                 if (string.IsNullOrEmpty(_MTKPhone))
                 {
                     if (XW_Settings.SelectSingleNode("//MTKPhone/ListValue") != null)
-                        _MTKPhone = XW_Settings.SelectSingleNode("//MTKPhone/ListValue").InnerText.ToString();
+                        _MTKPhone = XW_Settings.SelectSingleNode("//MTKPhone/ListValue").InnerText;
                 }
 
                 return _MTKPhone.Split('|');
@@ -241,7 +240,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core
                 string phonelist = string.Empty;
                 if (XW_Settings.SelectSingleNode("//FirstFlashOnLine/ListValue") != null)
                 {
-                    phonelist = XW_Settings.SelectSingleNode("//FirstFlashOnLine/ListValue").InnerText.ToString();
+                    phonelist = XW_Settings.SelectSingleNode("//FirstFlashOnLine/ListValue").InnerText;
                 }
                 return phonelist;
             }
@@ -258,7 +257,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core
 
                 if (XW_Settings.SelectSingleNode("//TEST/PhoneModel") != null)
                 {
-                    phoneModel = XW_Settings.SelectSingleNode("//TEST/PhoneModel").InnerText.ToString();
+                    phoneModel = XW_Settings.SelectSingleNode("//TEST/PhoneModel").InnerText;
                 }
 
                 return phoneModel;
@@ -276,7 +275,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core
 
                 if (XW_Settings.SelectSingleNode("//TEST/ScaterPath") != null)
                 {
-                    scatterPath = XW_Settings.SelectSingleNode("//TEST/ScaterPath").InnerText.ToString();
+                    scatterPath = XW_Settings.SelectSingleNode("//TEST/ScaterPath").InnerText;
                 }
 
                 return scatterPath;
@@ -294,7 +293,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core
 
                 if (XW_Settings.SelectSingleNode("//TEST/RomPath") != null)
                 {
-                    romPath = XW_Settings.SelectSingleNode("//TEST/RomPath").InnerText.ToString();
+                    romPath = XW_Settings.SelectSingleNode("//TEST/RomPath").InnerText;
                 }
 
                 return romPath;

@@ -150,7 +150,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core.HttpGet
 
                 //首次的下载数据量
                 int readCount = 0;
-                readCount = netStream.Read(buffer, 0, 512);
+                readCount = netStream.Read(buffer, 0, buffer.Length);
 
                 while (readCount > 0)
                 {
@@ -161,7 +161,7 @@ namespace Dallera.Product.Xunwa.Plugin.Core.HttpGet
                     fileStream.Write(buffer, 0, readCount);
 
                     //读取剩余的数据压入到缓冲数据中
-                    readCount = netStream.Read(buffer, 0, 512);
+                    readCount = netStream.Read(buffer, 0, buffer.Length);
 
                     if (filehttpLen > 0)
                     {

@@ -50,25 +50,25 @@ namespace Dallera.Product.Xunwa.Plugin.Core.PhoneInformation
 
                 xmlUpgradeDoc.LoadXml(strResult);
 
-                LewaUpgradeInfo.PhoneModel = xmlUpgradeDoc.SelectSingleNode("//PhoneModel").InnerText.ToString();
-                LewaUpgradeInfo.NewVersion = xmlUpgradeDoc.SelectSingleNode("//NewVersion").InnerText.ToString();
+                LewaUpgradeInfo.PhoneModel = xmlUpgradeDoc.SelectSingleNode("//PhoneModel").InnerText;
+                LewaUpgradeInfo.NewVersion = xmlUpgradeDoc.SelectSingleNode("//NewVersion").InnerText;
 
                 if (xmlUpgradeDoc.SelectSingleNode("//Versions") != null)
-                    LewaUpgradeInfo.Versions = xmlUpgradeDoc.SelectSingleNode("//Versions").InnerText.ToString().Split(',');
+                    LewaUpgradeInfo.Versions = xmlUpgradeDoc.SelectSingleNode("//Versions").InnerText.Split(',');
                 if (xmlUpgradeDoc.SelectSingleNode("//Romid") != null)
-                    LewaUpgradeInfo.RomId = xmlUpgradeDoc.SelectSingleNode("//Romid").InnerText.ToString().Split(',');
+                    LewaUpgradeInfo.RomId = xmlUpgradeDoc.SelectSingleNode("//Romid").InnerText.Split(',');
                 if (xmlUpgradeDoc.SelectSingleNode("//Sizes") != null)
-                    LewaUpgradeInfo.Sizes = xmlUpgradeDoc.SelectSingleNode("//Sizes").InnerText.ToString().Split(',');
+                    LewaUpgradeInfo.Sizes = xmlUpgradeDoc.SelectSingleNode("//Sizes").InnerText.Split(',');
 
                 if (xmlUpgradeDoc.SelectSingleNode("//Fullid") != null)
-                    LewaUpgradeInfo.FullId = xmlUpgradeDoc.SelectSingleNode("//Fullid").InnerText.ToString();
+                    LewaUpgradeInfo.FullId = xmlUpgradeDoc.SelectSingleNode("//Fullid").InnerText;
 
                 if (xmlUpgradeDoc.SelectSingleNode("//Fullhash") != null)
-                    LewaUpgradeInfo.FullHash = xmlUpgradeDoc.SelectSingleNode("//Fullhash").InnerText.ToString();
+                    LewaUpgradeInfo.FullHash = xmlUpgradeDoc.SelectSingleNode("//Fullhash").InnerText;
 
                 if (xmlUpgradeDoc.SelectSingleNode("//Fullpacksize") != null)
                 {
-                    string fullpacksize = xmlUpgradeDoc.SelectSingleNode("//Fullpacksize").InnerText.ToString().ToString().Trim();
+                    string fullpacksize = xmlUpgradeDoc.SelectSingleNode("//Fullpacksize").InnerText.Trim();
 
                     //单位换算一下，除以B换算成KB，再除以KB换算成M, 一共换算两次
                     LewaUpgradeInfo.FullPackSize = ((Convert.ToDouble(fullpacksize) / 1024 / 1024).ToString("#0.00") + "M");
@@ -76,17 +76,17 @@ namespace Dallera.Product.Xunwa.Plugin.Core.PhoneInformation
 
                 if (!string.IsNullOrEmpty(LewaUpgradeInfo.NewVersion))
                 {
-                    LewaUpgradeInfo.FullPackDownloadPath = xmlUpgradeDoc.SelectSingleNode("//Fullfilename").InnerText.ToString().Trim();
+                    LewaUpgradeInfo.FullPackDownloadPath = xmlUpgradeDoc.SelectSingleNode("//Fullfilename").InnerText.Trim();
                 }
 
                 string[] fileNamesTemp = null;
                 string[] fileSizesTemp = null;
 
-                if (!string.IsNullOrEmpty(xmlUpgradeDoc.SelectSingleNode("//Filenames").InnerText.ToString()) &&
-                    !string.IsNullOrEmpty(xmlUpgradeDoc.SelectSingleNode("//Sizes").InnerText.ToString()))
+                if (!string.IsNullOrEmpty(xmlUpgradeDoc.SelectSingleNode("//Filenames").InnerText) &&
+                    !string.IsNullOrEmpty(xmlUpgradeDoc.SelectSingleNode("//Sizes").InnerText))
                 {
-                    fileNamesTemp = xmlUpgradeDoc.SelectSingleNode("//Filenames").InnerText.ToString().Split(',');
-                    fileSizesTemp = xmlUpgradeDoc.SelectSingleNode("//Sizes").InnerText.ToString().Split(',');
+                    fileNamesTemp = xmlUpgradeDoc.SelectSingleNode("//Filenames").InnerText.Split(',');
+                    fileSizesTemp = xmlUpgradeDoc.SelectSingleNode("//Sizes").InnerText.Split(',');
                 }
 
                 if (!string.IsNullOrEmpty(lewaVersion))
@@ -103,8 +103,8 @@ namespace Dallera.Product.Xunwa.Plugin.Core.PhoneInformation
                     // 升级包列表为空或没有当前版本时，没有可用的升级包
                     if (fileNamesTemp != null && versionIndex < fileNamesTemp.Length)
                     {
-                        LewaUpgradeInfo.UpgradePackDownloadPath = fileNamesTemp[versionIndex].ToString();
-                        LewaUpgradeInfo.UpdatePackSize = fileSizesTemp[versionIndex].ToString();
+                        LewaUpgradeInfo.UpgradePackDownloadPath = fileNamesTemp[versionIndex];
+                        LewaUpgradeInfo.UpdatePackSize = fileSizesTemp[versionIndex];
                     }
                 }
             }
