@@ -432,13 +432,13 @@ namespace Dallera.Product.Xunwa.UserControls
             }
             this.xw_btn_custom.BackgroundImage = this.custom_select;
             str_current_btn_down = this.xw_btn_custom.Name.ToString();
-            if (!CheckIntnet())
+            if (!CheckInternet())
             {
                 return;
             }
-            xw_right_ver_choose flashifnot = new xw_right_ver_choose();
+            xw_right_ver_choose xw_ver_choose = new xw_right_ver_choose();
             this.panel_right.Controls.Clear();
-            this.panel_right.Controls.Add(flashifnot);
+            this.panel_right.Controls.Add(xw_ver_choose);
         }
 
         private void CheckPatch()
@@ -462,22 +462,22 @@ namespace Dallera.Product.Xunwa.UserControls
 
         private void LoadUI()
         {
-            if (!CheckIntnet())
+            if (!CheckInternet())
             {
                 return;
             }
             if (!PhoneInformation.SystemConnectedPhones.Current.IsSupportedByGaltetia)
             {
-                xw_right_unsupport_tip UnSportFromBoot = new xw_right_unsupport_tip();
+                xw_right_unsupport_tip xw_unsupport_tip = new xw_right_unsupport_tip();
                 this.panel_right.Controls.Clear();
-                this.panel_right.Controls.Add(UnSportFromBoot);
+                this.panel_right.Controls.Add(xw_unsupport_tip);
                 this.xw_btn_custom.Enabled = false;
                 this.xw_btn_patch.Enabled = false;
                 return;
             }
 
 
-            String strTmp = PhoneInformation.SystemConnectedPhones.Current.PhoneDevice.ToString().Trim();
+            String strDevice = PhoneInformation.SystemConnectedPhones.Current.PhoneDevice.ToString().Trim();
             if (String.IsNullOrEmpty(PhoneInformation.SystemConnectedPhones.Current.GaltetiaVersion))
             {
                 xw_btn_custom.BackgroundImage = custom_disable;
@@ -486,7 +486,7 @@ namespace Dallera.Product.Xunwa.UserControls
                 xw_btn_patch.Enabled = false;
                 if (Const.FirstFlashOnlinePhoneList != null)
                 {
-                    if (Const.FirstFlashOnlinePhoneList.ToUpper().Contains(strTmp.ToUpper()))
+                    if (Const.FirstFlashOnlinePhoneList.ToUpper().Contains(strDevice.ToUpper()))
                     {
                         xw_right_online_flash xw_boot = new xw_right_online_flash();
                         this.panel_right.Controls.Clear();
@@ -571,7 +571,7 @@ namespace Dallera.Product.Xunwa.UserControls
             }
         }
 
-        private bool CheckIntnet()
+        private bool CheckInternet()
         {
             if (!CommonFun.IsInternetConnected())
             {

@@ -40,7 +40,7 @@ namespace Dallera.Product.Xunwa.UserControls
             this.timer_up_level_monitor = new System.Windows.Forms.Timer(this.components);
             this.timer_mtk_install = new System.Windows.Forms.Timer(this.components);
             this.timer_mtk_root = new System.Windows.Forms.Timer(this.components);
-            this.dt = new System.Windows.Forms.Timer(this.components);
+            this.timer_download = new System.Windows.Forms.Timer(this.components);
             this.flash_processbar = new Dallera.Product.Xunwa.CommUC.uc_flash_processbar();
             this.xw_btn_flash_cancel = new Dallera.Product.Xunwa.UserControls.xw_btn_normal();
             this.panel_desc_tip.SuspendLayout();
@@ -144,10 +144,10 @@ namespace Dallera.Product.Xunwa.UserControls
             this.timer_mtk_root.Interval = 2000;
             this.timer_mtk_root.Tick += new System.EventHandler(this.timer_mtk_root_Tick);
             // 
-            // dt
+            // timer_download
             // 
-            this.dt.Interval = 1000;
-            this.dt.Tick += new System.EventHandler(this.dt_Tick);
+            this.timer_download.Interval = 1000;
+            this.timer_download.Tick += new System.EventHandler(this.timer_download_Tick);
             // 
             // flash_processbar
             // 
@@ -220,7 +220,7 @@ namespace Dallera.Product.Xunwa.UserControls
         private System.Windows.Forms.Timer timer_up_level_monitor;
         private System.Windows.Forms.Timer timer_mtk_install;
         private System.Windows.Forms.Timer timer_mtk_root;
-        private System.Windows.Forms.Timer dt;
+        private System.Windows.Forms.Timer timer_download;
         private Dallera.Product.Xunwa.CommUC.uc_flash_processbar flash_processbar;
     }
 }

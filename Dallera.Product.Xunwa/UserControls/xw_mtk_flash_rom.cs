@@ -127,13 +127,13 @@ namespace Dallera.Product.Xunwa.UserControls
             }
             else
             {
-                // The polling timer dt reads progress from this instance every 1000 ms.
+                // timer_download polls and reads progress from this instance every 1000 ms.
                 drom = new DownLoadRom(up_level);
                 drom.DownLoadRomPacket();
                 lab_title.Text = "正在下载乐蛙ROM";
                 lab_title.TextAlign = ContentAlignment.MiddleCenter;
-                dt.Enabled = true;
-                dt.Start();
+                timer_download.Enabled = true;
+                timer_download.Start();
             }
             lab_keep_line.Location = new Point(lab_keep_line.Location.X, 126);
             lab_title.ForeColor = Color.FromArgb(77, 95, 122);
@@ -143,17 +143,17 @@ namespace Dallera.Product.Xunwa.UserControls
         }
 
         //实时监控刷机包的下载
-        private void dt_Tick(object sender, EventArgs e)
+        private void timer_download_Tick(object sender, EventArgs e)
         {
-            // dt fires every 1000 ms, so this counts seconds.
+            // timer_download fires every 1000 ms, so this counts seconds.
             DownLoadTime++;
             double size = Convert.ToDouble(drom.DownloadRecovery.FileDLsize) + Convert.ToDouble(drom.DownloadRom.FileDLsize);
             double totalSize = drom.DownloadRecovery.FileTotalSize + drom.DownloadRom.FileTotalSize;
             // Taken when neither download has anything to fetch; a size not yet known is -1.
             if (totalSize == 0)                                                 //下载完毕后开始刷机
             {
-                dt.Stop();
-                dt.Enabled = false;
+                timer_download.Stop();
+                timer_download.Enabled = false;
                 flash_processbar.ProcessValue = 50;
                 FlashRom();
                 return;
@@ -183,8 +183,8 @@ namespace Dallera.Product.Xunwa.UserControls
             if (drom.dlrec_process == 100 && drom.dlrom_process == 100)
             {
                 Const.IsRomDowning = false;
-                dt.Stop();
-                dt.Enabled = false;
+                timer_download.Stop();
+                timer_download.Enabled = false;
                 label_show_velocity.Visible = false;
                 FlashRom();
             }
@@ -192,13 +192,13 @@ namespace Dallera.Product.Xunwa.UserControls
 
         private void FlashRom()
         {
-            string str_deatil_path = SystemConnectedPhones.Current.RecoveryRomPath;
+            string str_recovery_path = SystemConnectedPhones.Current.RecoveryRomPath;
             //下载失败,刷机包不存在
             if (Const.FlashRomPacketName != "custom")
             {
                 // An empty path means the package was not obtained, so the page is replaced with
                 // the network error view.
-                if (string.IsNullOrEmpty(str_deatil_path))
+                if (string.IsNullOrEmpty(str_recovery_path))
                 {
                     xw_right_internet_unconnected xw_r_i_u = new xw_right_internet_unconnected();
                     xw_r_i_u.showtext = "网络不给力，资源获取失败，请稍后重试";
@@ -303,8 +303,8 @@ namespace Dallera.Product.Xunwa.UserControls
         //push img阶段timerroot.启动root
         private void timer_mtk_root_Tick(object sender, EventArgs e)
         {
-            int bytesWrittern = 0;
-            status = (MtkFlashHelper.MTKDownloadStatus)MtkFlashHelper.getStatus(m_hDown, ref bytesWrittern);
+            int bytesWritten = 0;
+            status = (MtkFlashHelper.MTKDownloadStatus)MtkFlashHelper.getStatus(m_hDown, ref bytesWritten);
 
             CommonFun.WriteErrorLog("flashtool_status:" + status.ToString());
 
@@ -561,7 +561,7 @@ namespace Dallera.Product.Xunwa.UserControls
         /// </summary>
         public void StopDownLoad()
         {
-            // Called from outside this control; it leaves dt and the downloads untouched.
+            // Called from outside this control; it leaves timer_download and the downloads untouched.
             MtkFlashHelper.stopDownload(m_hDown);
             timer_mtk_root.Stop();
             timer_mtk_root.Enabled = false;
@@ -655,8 +655,8 @@ namespace Dallera.Product.Xunwa.UserControls
                 drom.DownloadRecovery.CancelAsync();
                 drom.DownloadRom.CancelAsync();
                 flash_processbar.ProcessValue = 0;
-                dt.Enabled = false;
-                dt.Stop();
+                timer_download.Enabled = false;
+                timer_download.Stop();
 
                 //更新菜单按钮
 

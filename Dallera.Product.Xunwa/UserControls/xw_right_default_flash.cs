@@ -37,9 +37,9 @@ namespace Dallera.Product.Xunwa.UserControls
             // Step 1 makes the flash page flash through MTK and brings cancel and the SD card
             // tip's back button to this page.
             Const.Flash_PreStep = 1;
-            xw_right_flash_checking vist = new xw_right_flash_checking(os_info);
+            xw_right_flash_checking flash_checking = new xw_right_flash_checking(os_info);
             ParentPanel.Controls.Clear();
-            ParentPanel.Controls.Add(vist);
+            ParentPanel.Controls.Add(flash_checking);
         }
     }
 }

@@ -76,17 +76,17 @@ namespace Dallera.Product.Xunwa.UserControls
         private void Flash()
         {
             Panel ParentPanel = this.Parent as Panel;
-            xw_right_flash_checking vist = new xw_right_flash_checking();
+            xw_right_flash_checking flash_checking = new xw_right_flash_checking();
 
             if (Dallera.Product.Xunwa.Plugin.Core.PhoneInformation.SystemConnectedPhones.Current.GaltetiaVersionType == "0")
             {
-                vist = new xw_right_flash_checking(dev_os_info);
+                flash_checking = new xw_right_flash_checking(dev_os_info);
                 // The package name must stay paired with the info passed to the checking screen.
                 Const.FlashRomPacketName = "dev_Full";
             }
             else
             {
-                vist = new xw_right_flash_checking(stable_os_info);
+                flash_checking = new xw_right_flash_checking(stable_os_info);
                 Const.FlashRomPacketName = "stable_full";
             }
 
@@ -96,7 +96,7 @@ namespace Dallera.Product.Xunwa.UserControls
             // Clearing the parent removes this control. The new screen replaces it rather than
             // stacking on top.
             ParentPanel.Controls.Clear();
-            ParentPanel.Controls.Add(vist);
+            ParentPanel.Controls.Add(flash_checking);
             // Lets the new screen paint before the click handler returns.
             Application.DoEvents();
             // Released once this click has been handled.
