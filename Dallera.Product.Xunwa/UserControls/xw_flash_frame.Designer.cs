@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Dallera.Product.Xunwa.Plugin.Core;
 using Dallera.Product.Xunwa.Properties;
 using Dallera.Product.Xunwa.Plugin.Core.PhoneInformation;
-using PhoneInformation = Dallera.Product.Xunwa.Plugin.Core.PhoneInformation;
 
 namespace Dallera.Product.Xunwa.UserControls
 {
@@ -414,11 +413,11 @@ namespace Dallera.Product.Xunwa.UserControls
         }
         private void FlashOneClick()
         {
-            if (str_current_btn_down == this.xw_btn_flash.Name.ToString())
+            if (str_current_btn_down == this.xw_btn_flash.Name)
             {
                 return;
             }
-            str_current_btn_down = this.xw_btn_flash.Name.ToString();
+            str_current_btn_down = this.xw_btn_flash.Name;
             LoadUI();
             this.xw_btn_flash.BackgroundImage = this.flash_select;
             this.xw_btn_flash.CustomFontColor = Color.White;
@@ -426,12 +425,12 @@ namespace Dallera.Product.Xunwa.UserControls
 
         private void FlashCustom()
         {
-            if (str_current_btn_down == this.xw_btn_custom.Name.ToString())
+            if (str_current_btn_down == this.xw_btn_custom.Name)
             {
                 return;
             }
             this.xw_btn_custom.BackgroundImage = this.custom_select;
-            str_current_btn_down = this.xw_btn_custom.Name.ToString();
+            str_current_btn_down = this.xw_btn_custom.Name;
             if (!CheckInternet())
             {
                 return;
@@ -443,7 +442,7 @@ namespace Dallera.Product.Xunwa.UserControls
 
         private void CheckPatch()
         {
-            if (str_current_btn_down == this.xw_btn_patch.Name.ToString())
+            if (str_current_btn_down == this.xw_btn_patch.Name)
             {
                 return;
             }
@@ -451,7 +450,7 @@ namespace Dallera.Product.Xunwa.UserControls
             this.panel_right.Controls.Clear();
             this.panel_right.Controls.Add(xw_right);
             this.xw_btn_patch.BackgroundImage = this.patch_select;
-            str_current_btn_down = this.xw_btn_patch.Name.ToString();
+            str_current_btn_down = this.xw_btn_patch.Name;
         }
 
         private void xw_flash_frame_Load(object sender, EventArgs e)
@@ -466,7 +465,7 @@ namespace Dallera.Product.Xunwa.UserControls
             {
                 return;
             }
-            if (!PhoneInformation.SystemConnectedPhones.Current.IsSupportedByGaltetia)
+            if (!SystemConnectedPhones.Current.IsSupportedByGaltetia)
             {
                 xw_right_unsupport_tip xw_unsupport_tip = new xw_right_unsupport_tip();
                 this.panel_right.Controls.Clear();
@@ -477,8 +476,8 @@ namespace Dallera.Product.Xunwa.UserControls
             }
 
 
-            String strDevice = PhoneInformation.SystemConnectedPhones.Current.PhoneDevice.ToString().Trim();
-            if (String.IsNullOrEmpty(PhoneInformation.SystemConnectedPhones.Current.GaltetiaVersion))
+            String strDevice = SystemConnectedPhones.Current.PhoneDevice.Trim();
+            if (String.IsNullOrEmpty(SystemConnectedPhones.Current.GaltetiaVersion))
             {
                 xw_btn_custom.BackgroundImage = custom_disable;
                 xw_btn_patch.BackgroundImage = patch_disable;
@@ -512,7 +511,7 @@ namespace Dallera.Product.Xunwa.UserControls
                 this.panel_right.Controls.Clear();
                 this.panel_right.Controls.Add(xw_welcome);
             }
-            if (PhoneInformation.SystemConnectedPhones.Current.IsExistPatch)
+            if (SystemConnectedPhones.Current.IsExistPatch)
             {
                 xw_btn_patch.Visible = true;
             }

@@ -9,7 +9,6 @@ using Dallera.Product.Xunwa.Plugin.Core;
 using Dallera.Product.Xunwa.Plugin.Core.PhoneInformation;
 using static Dallera.Product.Xunwa.Plugin.Core.CallADB.ADBCommand;
 using Dallera.Product.Xunwa.Plugin.Core.CallADB;
-using Dallera.Product.Xunwa.Plugin.Core;
 using Dallera.Product.Xunwa.Common;
 using Dallera.Product.Xunwa.Plugin.DriverInstall.USBControl;
 
@@ -147,7 +146,7 @@ namespace Dallera.Product.Xunwa.UserControls
         {
             // timer_download fires every 1000 ms, so this counts seconds.
             DownLoadTime++;
-            double size = Convert.ToDouble(drom.DownloadRecovery.FileDLsize) + Convert.ToDouble(drom.DownloadRom.FileDLsize);
+            double size = drom.DownloadRecovery.FileDLsize + drom.DownloadRom.FileDLsize;
             double totalSize = drom.DownloadRecovery.FileTotalSize + drom.DownloadRom.FileTotalSize;
             // Taken when neither download has anything to fetch; a size not yet known is -1.
             if (totalSize == 0)                                                 //下载完毕后开始刷机
@@ -424,7 +423,7 @@ namespace Dallera.Product.Xunwa.UserControls
 
         private void timer_mtk_install_Tick(object sender, EventArgs e)
         {
-            CommonFun.WriteErrorLog("mtk flash process:" + mtk_flash_step.ToString());
+            CommonFun.WriteErrorLog("mtk flash process:" + mtk_flash_step);
             switch (mtk_flash_step)
             {
                 case "PUSHING":

@@ -18,7 +18,7 @@ namespace Dallera.Product.Xunwa.UserControls
 
         private CardState _cardstate = new CardState();
 
-        public Dallera.Product.Xunwa.Plugin.Core.PhoneInformation.CardState Cardstate
+        public CardState Cardstate
         {
             get { return _cardstate; }
             set { _cardstate = value; }

@@ -125,7 +125,7 @@ namespace Dallera.Product.Xunwa.UserControls
 
             string version = string.Empty;
             if (SystemConnectedPhones.Current.GaltetiaVersion != null)
-                version = SystemConnectedPhones.Current.GaltetiaVersion.ToString();
+                version = SystemConnectedPhones.Current.GaltetiaVersion;
             // Every type other than "0" is shown as stable.
             label_current_ver.Text = "您当前的版本是" + (SystemConnectedPhones.Current.GaltetiaVersionType == "0" ? "开发版" : "稳定版") + version;
 

@@ -16,8 +16,8 @@ namespace Dallera.Product.Xunwa.UserControls
         /// SystemConnectedPhones.Current as soon as the control is created. Both are fetched even
         /// though only one is used. "0" pairs with GaltetiaVersionType "0" in SetUI and Flash.
         /// </summary>
-        OSUpGradeInfo dev_os_info = new GetOSUpGradeInfo(Dallera.Product.Xunwa.Plugin.Core.PhoneInformation.SystemConnectedPhones.Current.PhoneDevice, Dallera.Product.Xunwa.Plugin.Core.PhoneInformation.SystemConnectedPhones.Current.GaltetiaVersion, "0").UpLevelInfo;
-        OSUpGradeInfo stable_os_info = new GetOSUpGradeInfo(Dallera.Product.Xunwa.Plugin.Core.PhoneInformation.SystemConnectedPhones.Current.PhoneDevice, Dallera.Product.Xunwa.Plugin.Core.PhoneInformation.SystemConnectedPhones.Current.GaltetiaVersion, "1").UpLevelInfo;
+        OSUpGradeInfo dev_os_info = new GetOSUpGradeInfo(SystemConnectedPhones.Current.PhoneDevice, SystemConnectedPhones.Current.GaltetiaVersion, "0").UpLevelInfo;
+        OSUpGradeInfo stable_os_info = new GetOSUpGradeInfo(SystemConnectedPhones.Current.PhoneDevice, SystemConnectedPhones.Current.GaltetiaVersion, "1").UpLevelInfo;
         public xw_right_welcome()
         {
             InitializeComponent();
@@ -39,7 +39,7 @@ namespace Dallera.Product.Xunwa.UserControls
 
         private void SetUI()
         {
-            if (Dallera.Product.Xunwa.Plugin.Core.PhoneInformation.SystemConnectedPhones.Current.GaltetiaVersionType=="0")
+            if (SystemConnectedPhones.Current.GaltetiaVersionType=="0")
             {
                 SetTextUI(dev_os_info);
             }
@@ -53,10 +53,10 @@ namespace Dallera.Product.Xunwa.UserControls
         {
             // This is exact string equality. Any other version, including an older or differently
             // formatted one, takes the upgrade branch.
-            if (Dallera.Product.Xunwa.Plugin.Core.PhoneInformation.SystemConnectedPhones.Current.GaltetiaVersion == gradeinfo.NewVersion)
+            if (SystemConnectedPhones.Current.GaltetiaVersion == gradeinfo.NewVersion)
             {
                 label_title.Text = "您的手机已经是最新的乐蛙版本";
-                label_current_version.Text = ("当前版本 v" + Dallera.Product.Xunwa.Plugin.Core.PhoneInformation.SystemConnectedPhones.Current.GaltetiaVersion);
+                label_current_version.Text = ("当前版本 v" + SystemConnectedPhones.Current.GaltetiaVersion);
                 label_current_version.Visible = true;
                 this.xw_btn_normal_flash.Enabled = false;
                 this.xw_btn_normal_flash.Visible = false;
@@ -78,7 +78,7 @@ namespace Dallera.Product.Xunwa.UserControls
             Panel ParentPanel = this.Parent as Panel;
             xw_right_flash_checking flash_checking = new xw_right_flash_checking();
 
-            if (Dallera.Product.Xunwa.Plugin.Core.PhoneInformation.SystemConnectedPhones.Current.GaltetiaVersionType == "0")
+            if (SystemConnectedPhones.Current.GaltetiaVersionType == "0")
             {
                 flash_checking = new xw_right_flash_checking(dev_os_info);
                 // The package name must stay paired with the info passed to the checking screen.
