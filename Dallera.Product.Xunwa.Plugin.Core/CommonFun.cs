@@ -28,14 +28,14 @@ namespace Dallera.Product.Xunwa.Plugin.Core
         /// <summary>
         /// 解压指定路径的文件
         /// </summary>
-        /// <param name="GzipFile">带解压文件完全路径</param>
+        /// <param name="zipFile">带解压文件完全路径</param>
         /// <param name="dPath">解压保存</param>
         /// <returns></returns>
-        public static bool UnZip(string GzipFile, string dPath)
+        public static bool UnZip(string zipFile, string dPath)
         {
             try
             {
-                using (ICSharpCode.SharpZipLib.Zip.ZipInputStream s = new ICSharpCode.SharpZipLib.Zip.ZipInputStream(System.IO.File.OpenRead(GzipFile)))
+                using (ICSharpCode.SharpZipLib.Zip.ZipInputStream s = new ICSharpCode.SharpZipLib.Zip.ZipInputStream(System.IO.File.OpenRead(zipFile)))
                 {
                     string directoryName = dPath + "\\";
 

@@ -43,7 +43,7 @@ namespace Dallera.Product.Xunwa.UserControls
             this.radio_dev_Full = new System.Windows.Forms.PictureBox();
             this.panel_latest_stable = new System.Windows.Forms.Panel();
             this.radio_stable_full = new System.Windows.Forms.PictureBox();
-            this.panel_lacal_rom = new System.Windows.Forms.Panel();
+            this.panel_local_rom = new System.Windows.Forms.Panel();
             this.panel1 = new System.Windows.Forms.Panel();
             this.txtLocalrom = new System.Windows.Forms.TextBox();
             this.radio_custom = new System.Windows.Forms.PictureBox();
@@ -56,7 +56,7 @@ namespace Dallera.Product.Xunwa.UserControls
             ((System.ComponentModel.ISupportInitialize)(this.radio_dev_Full)).BeginInit();
             this.panel_latest_stable.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.radio_stable_full)).BeginInit();
-            this.panel_lacal_rom.SuspendLayout();
+            this.panel_local_rom.SuspendLayout();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.radio_custom)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkbox_del_data)).BeginInit();
@@ -226,15 +226,15 @@ namespace Dallera.Product.Xunwa.UserControls
             this.radio_stable_full.TabStop = false;
             this.radio_stable_full.Click += new System.EventHandler(this.Radio_Clicked);
             // 
-            // panel_lacal_rom
+            // panel_local_rom
             // 
-            this.panel_lacal_rom.Controls.Add(this.panel1);
-            this.panel_lacal_rom.Controls.Add(this.radio_custom);
-            this.panel_lacal_rom.Controls.Add(this.xw_btn_normal_scan);
-            this.panel_lacal_rom.Location = new System.Drawing.Point(245, 229);
-            this.panel_lacal_rom.Name = "panel_lacal_rom";
-            this.panel_lacal_rom.Size = new System.Drawing.Size(420, 47);
-            this.panel_lacal_rom.TabIndex = 39;
+            this.panel_local_rom.Controls.Add(this.panel1);
+            this.panel_local_rom.Controls.Add(this.radio_custom);
+            this.panel_local_rom.Controls.Add(this.xw_btn_normal_scan);
+            this.panel_local_rom.Location = new System.Drawing.Point(245, 229);
+            this.panel_local_rom.Name = "panel_local_rom";
+            this.panel_local_rom.Size = new System.Drawing.Size(420, 47);
+            this.panel_local_rom.TabIndex = 39;
             // 
             // panel1
             // 
@@ -341,7 +341,7 @@ namespace Dallera.Product.Xunwa.UserControls
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Transparent;
-            this.Controls.Add(this.panel_lacal_rom);
+            this.Controls.Add(this.panel_local_rom);
             this.Controls.Add(this.panel_latest_stable);
             this.Controls.Add(this.panel_latest_dev);
             this.Controls.Add(this.xw_left_phonemodel_show1);
@@ -359,7 +359,7 @@ namespace Dallera.Product.Xunwa.UserControls
             ((System.ComponentModel.ISupportInitialize)(this.radio_dev_Full)).EndInit();
             this.panel_latest_stable.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.radio_stable_full)).EndInit();
-            this.panel_lacal_rom.ResumeLayout(false);
+            this.panel_local_rom.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.radio_custom)).EndInit();
@@ -391,7 +391,7 @@ namespace Dallera.Product.Xunwa.UserControls
         private Dallera.Product.Xunwa.UserControls.xw_left_phonemodel_show xw_left_phonemodel_show1;
         private System.Windows.Forms.Panel panel_latest_dev;
         private System.Windows.Forms.Panel panel_latest_stable;
-        private System.Windows.Forms.Panel panel_lacal_rom;
+        private System.Windows.Forms.Panel panel_local_rom;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Timer timer_control_show;
 

@@ -136,7 +136,7 @@ namespace Dallera.Product.Xunwa.UserControls
             if (SystemConnectedPhones.Current.IsMTKPhone)
             {
                 this.panel_latest_stable.Visible = false;
-                this.panel_lacal_rom.Location = panel_latest_stable.Location;
+                this.panel_local_rom.Location = panel_latest_stable.Location;
             }
             // The default selection follows the line the phone is on now.
             if (SystemConnectedPhones.Current.GaltetiaVersionType == "0")
